@@ -1,0 +1,4 @@
+public class TileTouchUp
+{
+    public static string finalWord;
+}
