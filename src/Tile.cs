@@ -76,11 +76,9 @@ public class Tile : MonoBehaviour, IPointerEnterHandler, IPointerDownHandler
     }
     private double DistanceCalculation(Vector3 v1, Vector3 v2)
     {
-        var War = new Vector3(v1.x - v2.x, v1.y - v2.y, v1.z - v2.z);
+        var delta = new Vector3(v1.x - v2.x, v1.y - v2.y, v1.z - v2.z);
 
-        var da = Math.Sqrt(Math.Pow(War.x, 2) + Math.Pow(War.y, 2) + Math.Pow(War.z, 2));
-
-        return da;
+        return Math.Sqrt(Math.Pow(delta.x, 2) + Math.Pow(delta.y, 2) + Math.Pow(delta.z, 2));
     }
 
     void IPointerEnterHandler.OnPointerEnter(PointerEventData eventData)
