@@ -127,11 +127,11 @@ public class Tile : MonoBehaviour, IPointerEnterHandler, IPointerDownHandler
             if (AppController.prevTile != null)
             {
 
-                float dis = Vector3.Distance(AppController.prevTile.transform.position, gameObject.transform.position);
+                float distance = Vector3.Distance(AppController.prevTile.transform.position, gameObject.transform.position);
             
                 // Distance is measured from the last picked tile, so each pick must lie next to
                 // the one before it rather than the first.
-                if (dis < MaxDistanceLimit)
+                if (distance < MaxDistanceLimit)
                 {
 
                     selectTile();
